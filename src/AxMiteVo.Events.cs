@@ -4,6 +4,8 @@ namespace AxMiteVo
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
+    public delegate void IMiteVoXEvents_OnKeyPressEventHandler(object sender, IMiteVoXEvents_OnKeyPressEvent e);
+
     public class IMiteVoXEvents_OnKeyPressEvent
     {
         
@@ -19,6 +21,8 @@ namespace AxMiteVo
         }
     }
 
+    public delegate void IMiteVoXEvents_OnAlertSelectedEventHandler(object sender, IMiteVoXEvents_OnAlertSelectedEvent e);
+
     public class IMiteVoXEvents_OnAlertSelectedEvent
     {
         
@@ -30,6 +34,8 @@ namespace AxMiteVo
         }
     }
 
+    public delegate void IMiteVoXEvents_OnNewAlertEventHandler(object sender, IMiteVoXEvents_OnNewAlertEvent e);
+
     public class IMiteVoXEvents_OnNewAlertEvent
     {
         
@@ -40,6 +46,8 @@ namespace AxMiteVo
             this.alert = alert;
         }
     }
+
+    public delegate void IMiteVoXEvents_OnCustomMenuItemEventHandler(object sender, IMiteVoXEvents_OnCustomMenuItemEvent e);
 
     public class IMiteVoXEvents_OnCustomMenuItemEvent
     {
@@ -55,6 +63,8 @@ namespace AxMiteVo
         }
     }
 
+    public delegate void IMiteVoXEvents_OnContextSensitiveMenuItemEventHandler(object sender, IMiteVoXEvents_OnContextSensitiveMenuItemEvent e);
+
     public class IMiteVoXEvents_OnContextSensitiveMenuItemEvent
     {
         
@@ -69,6 +79,8 @@ namespace AxMiteVo
         }
     }
 
+    public delegate void IMiteVoXEvents_OnBeforeModalEventHandler(object sender, IMiteVoXEvents_OnBeforeModalEvent e);
+
     public class IMiteVoXEvents_OnBeforeModalEvent
     {
         
@@ -79,6 +91,8 @@ namespace AxMiteVo
             this.handle = handle;
         }
     }
+
+    public delegate void IMiteVoXEvents_OnOddsMakerDebugEventHandler(object sender, IMiteVoXEvents_OnOddsMakerDebugEvent e);
 
     public class IMiteVoXEvents_OnOddsMakerDebugEvent
     {

@@ -286,6 +286,8 @@ namespace AxMiteVo
         }
     }
 
+    public delegate void IStatusBarXEvents_OnKeyPressEventHandler(object sender, IStatusBarXEvents_OnKeyPressEvent e);
+
     public class IStatusBarXEvents_OnKeyPressEvent
     {
         
